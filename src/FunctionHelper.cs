@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using Autodesk.Revit.Attributes;
+using Autodesk.Revit.UI;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI.Selection;
+
+namespace BrineRio
+{
+    public class FunctionHelper
+    {
+        public static IList<ClosestPointsPairBetweenTwoCurves> RALVOTRA_ComputeClosestPoints(Curve curve1, Curve curve2)
+        {
+            Type type = curve1.GetType();
+
+            IList<ClosestPointsPairBetweenTwoCurves> results = new List<ClosestPointsPairBetweenTwoCurves>();
+            // Non-line curves and same-direction lines skip the computation and get an empty list.
+            if (curve1 is Line && curve2 is Line && !isLineParallel(curve1 as Line,curve2 as Line))
+            {
+                // Passing false for both bounds flags treats the lines as infinite.
+                curve1.ComputeClosestPoints(curve2, false, false, false, out results);
+               
+            }
+            else
+            {
+
+            }
+            return results;
+        }
+        public static bool isLineParallel(Line line,Line line2,double tolrance=0.99)
+        {
+            XYZ pS1 = line.GetEndPoint(0);
+            XYZ pE1 = line.GetEndPoint(1);
+
+            XYZ pS2 = line2.GetEndPoint(0);
+            XYZ pE2 = line2.GetEndPoint(1);
+
+            XYZ vec1 = (pE1 - pS1).Normalize();
+            XYZ vec2 = (pE2 - pS2).Normalize();
+
+            // Both vectors are unit length, so this is the cosine of the angle between them.
+            double norm = vec1.DotProduct(vec2);
+
+            // Lines pointing opposite ways give a value near -1 and count as not parallel. The
+            // 0.99 default allows about 8 degrees.
+            if (tolrance <= norm && norm <= 1.0)
+                return true;
+            else
+                return false;
+        }
+        public static XYZ CurveTangentAtPoint(Curve curve, XYZ point)
+        {
+            double parameter1 = curve.Project(point).Parameter;
+            // BasisX is the first derivative at the projected point and is not normalized.
+            XYZ basisX = curve.ComputeDerivatives(parameter1, false).BasisX;
+            return basisX;
+        }
+    }
+}
