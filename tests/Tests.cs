@@ -1,0 +1,33 @@
+using Autodesk.Revit.DB;
+using BrineRio;
+using Xunit;
+
+public class BrineRioTests
+{
+    static Line L(double x1, double y1, double z1, double x2, double y2, double z2) => Line.CreateBound(new XYZ(x1, y1, z1), new XYZ(x2, y2, z2));
+
+    static void Near(XYZ expected, XYZ actual) => Assert.True((expected - actual).DotProduct(expected - actual) < 1e-18);
+
+    [Fact]
+    public void ClosestPoints()
+    {
+        var skew = FunctionHelper.RALVOTRA_ComputeClosestPoints(L(0, 0, 0, 1, 0, 0), L(2, -1, 3, 2, 1, 3));
+        Near(new XYZ(2, 0, 0), Assert.Single(skew).XYZPointOnFirstCurve);
+        Near(new XYZ(2, 0, 3), skew[0].XYZPointOnSecondCurve);
+        Assert.Empty(FunctionHelper.RALVOTRA_ComputeClosestPoints(L(0, 0, 0, 1, 0, 0), L(0, 1, 0, 3, 1.1, 0)));
+    }
+
+    [Fact]
+    public void Parallel()
+    {
+        Assert.True(FunctionHelper.isLineParallel(L(0, 0, 0, 1, 0, 0), L(0, 1, 0, 10, 2, 0)));
+        Assert.False(FunctionHelper.isLineParallel(L(0, 0, 0, 1, 0, 0), L(0, 1, 0, 10, 3, 0)));
+        Assert.False(FunctionHelper.isLineParallel(L(0, 0, 0, 1, 0, 0), L(1, 0, 0, 0, 0, 0)));
+    }
+
+    [Fact]
+    public void Tangent()
+    {
+        Near(new XYZ(0, 0, 1), FunctionHelper.CurveTangentAtPoint(L(1, 1, 1, 1, 1, 4), new XYZ(7, 3, 2)));
+    }
+}
