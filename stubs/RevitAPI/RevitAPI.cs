@@ -1,7 +1,10 @@
-// Stands in for Revit and its API, which only Revit on Windows has. Documents hold no elements, so a
-// collector yields none and a transaction has nothing to commit. Curves are lines taken as unbounded.
+// Stands in for Revit and its API; Host.Main is the host, running the add-ins of the manifest it is given.
+// Documents hold no elements: collectors yield none, transactions commit nothing. Curves are unbounded lines.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Xml.Linq;
 
 namespace Autodesk.Revit.Attributes
 {
@@ -28,6 +31,21 @@ namespace Autodesk.Revit.UI
     public class ExternalCommandData { public UIApplication Application; }
     public class UIApplication { public UIDocument ActiveUIDocument; public ApplicationServices.Application Application; }
     public class UIDocument { public DB.Document Document; public Selection.Selection Selection; }
+    public static class Host
+    {
+        public static void Main(string[] args)
+        {
+            foreach (XElement addIn in XDocument.Load(args[0]).Root.Elements("AddIn"))
+            {
+                string name = addIn.Element("FullClassName").Value, message = "";
+                object instance = Activator.CreateInstance(Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(args[0]), addIn.Element("Assembly").Value)).GetType(name, true));
+                if (instance is IExternalApplication application)
+                    Console.WriteLine($"{name} {application.OnStartup(new())} {application.OnShutdown(new())}");
+                else
+                    Console.WriteLine($"{name} {((IExternalCommand)instance).Execute(new() { Application = new() { ActiveUIDocument = new() { Document = new() } } }, ref message, new())}");
+            }
+        }
+    }
 }
 
 namespace Autodesk.Revit.DB
@@ -45,17 +63,9 @@ namespace Autodesk.Revit.DB
         public FilteredElementCollector OfClass(Type type) => this;
         public IEnumerator<Element> GetEnumerator() { yield break; }
     }
-    public class Transaction : IDisposable
+    public class Transaction : IDisposable { public Transaction(Document document) { } public void Start(string name) { } public void Commit() { } public void Dispose() { } }
+    public record XYZ(double X, double Y, double Z)
     {
-        public Transaction(Document document) { }
-        public void Start(string name) { }
-        public void Commit() { }
-        public void Dispose() { }
-    }
-    public class XYZ
-    {
-        public double X, Y, Z;
-        public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
         public static XYZ operator +(XYZ a, XYZ b) => new(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
         public static XYZ operator -(XYZ a, XYZ b) => new(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public static XYZ operator *(XYZ a, double d) => new(a.X * d, a.Y * d, a.Z * d);
@@ -73,12 +83,11 @@ namespace Autodesk.Revit.DB
         public Transform ComputeDerivatives(double parameter, bool normalized) => new() { BasisX = (end - start).Normalize() };
         public void ComputeClosestPoints(Curve other, bool withinFirst, bool withinSecond, bool allowOverlap, out IList<ClosestPointsPairBetweenTwoCurves> results)
         {
-            // Parallel lines have no single pair: s = 0 takes the one from this line's start.
             XYZ u = end - start, v = other.end - other.start, w = start - other.start;
             double uu = u.DotProduct(u), uv = u.DotProduct(v), vv = v.DotProduct(v), uw = u.DotProduct(w), vw = v.DotProduct(w), det = uu * vv - uv * uv;
             double s = det > 1e-9 * uu * vv ? (uv * vw - vv * uw) / det : 0, t = (vw + s * uv) / vv;
             results = new List<ClosestPointsPairBetweenTwoCurves> { new() { XYZPointOnFirstCurve = start + u * s, XYZPointOnSecondCurve = other.start + v * t } };
         }
     }
-    public class Line : Curve { public static Line CreateBound(XYZ endpoint1, XYZ endpoint2) => new Line { start = endpoint1, end = endpoint2 }; }
+    public class Line : Curve { public static Line CreateBound(XYZ endpoint1, XYZ endpoint2) => new() { start = endpoint1, end = endpoint2 }; }
 }
