@@ -25,7 +25,7 @@ namespace BrineRio
             Autodesk.Revit.UI.Selection.Selection sel = uiDoc.Selection;
 
 
-            FilteredElementCollector collector = new FilteredElementCollector(doc).WhereElementIsNotElementType().OfCategory(BuiltInCategory.INVALID).OfClass(typeof(Wall));
+            FilteredElementCollector collector = new FilteredElementCollector(doc).WhereElementIsNotElementType().OfCategory(BuiltInCategory.OST_Walls).OfClass(typeof(Wall));
 
 
             // Each matching element's name goes to the debug output only, not to the user.

@@ -14,7 +14,7 @@ namespace BrineRio
             Type type = curve1.GetType();
 
             IList<ClosestPointsPairBetweenTwoCurves> results = new List<ClosestPointsPairBetweenTwoCurves>();
-            // Non-line curves and same-direction lines skip the computation and get an empty list.
+            // Non-line curves and parallel lines skip the computation and get an empty list.
             if (curve1 is Line && curve2 is Line && !isLineParallel(curve1 as Line,curve2 as Line))
             {
                 // Passing false for both bounds flags treats the lines as infinite.
@@ -38,12 +38,11 @@ namespace BrineRio
             XYZ vec1 = (pE1 - pS1).Normalize();
             XYZ vec2 = (pE2 - pS2).Normalize();
 
-            // Both vectors are unit length, so this is the cosine of the angle between them.
-            double norm = vec1.DotProduct(vec2);
+            // Both vectors are unit length, so this is the cosine of the angle between the lines.
+            double norm = Math.Abs(vec1.DotProduct(vec2));
 
-            // Lines pointing opposite ways give a value near -1 and count as not parallel. The
-            // 0.99 default allows about 8 degrees.
-            if (tolrance <= norm && norm <= 1.0)
+            // The 0.99 default allows about 8 degrees; 1e-9 allows for rounding above 1.
+            if (tolrance <= norm && norm <= 1.0 + 1e-9)
                 return true;
             else
                 return false;

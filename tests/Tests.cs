@@ -20,7 +20,7 @@ public class BrineRioTests
     {
         Assert.True(FunctionHelper.isLineParallel(L(0, 0, 0, 1, 0, 0), L(0, 1, 0, 10, 2, 0)));
         Assert.False(FunctionHelper.isLineParallel(L(0, 0, 0, 1, 0, 0), L(0, 1, 0, 10, 3, 0)));
-        Assert.False(FunctionHelper.isLineParallel(L(0, 0, 0, 1, 0, 0), L(1, 0, 0, 0, 0, 0)));
+        Assert.True(FunctionHelper.isLineParallel(L(0, 0, 0, 0, 7, 4), L(0, 7, 4, 0, 0, 0)));
     }
 
     [Fact]

@@ -54,7 +54,7 @@ namespace Autodesk.Revit.DB
     public class Element { public string Name; }
     public class Wall : Element { }
     public class ElementSet { }
-    public enum BuiltInCategory { INVALID = -1 }
+    public enum BuiltInCategory { OST_Walls }
     public class FilteredElementCollector
     {
         public FilteredElementCollector(Document document) { }
