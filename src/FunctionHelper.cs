@@ -11,19 +11,12 @@ namespace BrineRio
     {
         public static IList<ClosestPointsPairBetweenTwoCurves> RALVOTRA_ComputeClosestPoints(Curve curve1, Curve curve2)
         {
-            Type type = curve1.GetType();
-
             IList<ClosestPointsPairBetweenTwoCurves> results = new List<ClosestPointsPairBetweenTwoCurves>();
             // Non-line curves and parallel lines skip the computation and get an empty list.
             if (curve1 is Line && curve2 is Line && !isLineParallel(curve1 as Line,curve2 as Line))
             {
                 // Passing false for both bounds flags treats the lines as infinite.
                 curve1.ComputeClosestPoints(curve2, false, false, false, out results);
-               
-            }
-            else
-            {
-
             }
             return results;
         }
