@@ -20,7 +20,7 @@ namespace BrineRio
             }
             return results;
         }
-        public static bool isLineParallel(Line line,Line line2,double tolrance=0.99)
+        public static bool isLineParallel(Line line,Line line2,double tolerance=0.99)
         {
             XYZ pS1 = line.GetEndPoint(0);
             XYZ pE1 = line.GetEndPoint(1);
@@ -32,10 +32,10 @@ namespace BrineRio
             XYZ vec2 = (pE2 - pS2).Normalize();
 
             // Both vectors are unit length, so this is the cosine of the angle between the lines.
-            double norm = Math.Abs(vec1.DotProduct(vec2));
+            double cosine = Math.Abs(vec1.DotProduct(vec2));
 
             // The 0.99 default allows about 8 degrees; 1e-9 allows for rounding above 1.
-            if (tolrance <= norm && norm <= 1.0 + 1e-9)
+            if (tolerance <= cosine && cosine <= 1.0 + 1e-9)
                 return true;
             else
                 return false;
